@@ -33,7 +33,7 @@ namespace ASPNET.StarterKit.TimeTracker.Web
 				report.Columns.Add("Project");
 				foreach (string projectID in Request.QueryString["projects"].Split(','))
 					AddGroup(report, Database.Scalar("SELECT Name FROM Projects WHERE ProjectID = @p0", int.Parse(projectID)),
-						Database.Query("SELECT c.Name AS Category, SUM(e.Duration) AS Hours FROM EntryLog e JOIN Categories c ON c.CategoryID = e.CategoryID " +
+						Database.Query("SELECT c.Name AS Category, TOTAL(e.Duration) AS Hours FROM EntryLog e JOIN Categories c ON c.CategoryID = e.CategoryID " +
 							"WHERE e.ProjectID = @p0 GROUP BY c.CategoryID, c.Name ORDER BY c.Name", int.Parse(projectID)));
 			}
 			else
@@ -45,7 +45,7 @@ namespace ASPNET.StarterKit.TimeTracker.Web
 				report.Columns.Add("Project");
 				foreach (string userID in Request.QueryString["users"].Split(','))
 					AddGroup(report, Database.Scalar("SELECT Name FROM Users WHERE UserID = @p0", int.Parse(userID)),
-						Database.Query("SELECT p.Name AS Project, c.Name AS Category, SUM(e.Duration) AS Hours FROM EntryLog e " +
+						Database.Query("SELECT p.Name AS Project, c.Name AS Category, TOTAL(e.Duration) AS Hours FROM EntryLog e " +
 							"JOIN Projects p ON p.ProjectID = e.ProjectID JOIN Categories c ON c.CategoryID = e.CategoryID " +
 							"WHERE e.UserID = @p0 AND e.EntryDate BETWEEN @p1 AND @p2 GROUP BY p.ProjectID, p.Name, c.CategoryID, c.Name ORDER BY p.Name, c.Name",
 							int.Parse(userID), start, end));

@@ -26,13 +26,7 @@ public class TimeEntryTests
     }
 
     /// <summary>The grid's rows: day, project, category, hours, description.</summary>
-    public static List<string[]> Rows(WebPage page)
-    {
-        string grid = Regex.Match(page.Html, "id=\"TimeEntryGrid\".*?</table>", RegexOptions.Singleline).Value;
-        return Regex.Matches(grid, "<tr>(.*?)</tr>", RegexOptions.Singleline).Select(row =>
-            Regex.Matches(row.Groups[1].Value, "<td[^>]*>(.*?)</td>", RegexOptions.Singleline)
-                .Select(cell => System.Net.WebUtility.HtmlDecode(Regex.Replace(cell.Groups[1].Value, "<[^>]*>", "")).Trim()).Take(5).ToArray()).ToList();
-    }
+    public static List<string[]> Rows(WebPage page) => page.Table("TimeEntryGrid").Skip(1).Select(row => row.Take(5).ToArray()).ToList();
 
     /// <summary>The name of a grid row's control, e.g. row 0's Imagebutton1: TimeEntryGrid$ctl01$Imagebutton1.</summary>
     public static string RowControl(int row, string id) => "TimeEntryGrid$ctl" + (row + 1).ToString("00") + "$" + id;
@@ -64,7 +58,7 @@ public class TimeEntryTests
         var session = WebSession.SignedIn("consultant@example.com");
         var week = Monday.AddDays(13);
         var page = Add(session, Week(session, week), "Intranet", "DES", week, hours, "refused");
-        Assert.Matches("<span id=\"[A-Za-z0-9]+\"[^>]*>" + Regex.Escape(message) + "</span>", page.Html);
+        Assert.True(page.Shows(message));
         Assert.Empty(Rows(Week(session, week)));
     }
 
@@ -114,7 +108,7 @@ public class TimeEntryTests
             var update = Click(RowControl(0, "Imagebutton3"));
             update[RowControl(0, "EntryHours")] = hours;
             page = session.Submit(page, update);
-            Assert.Matches(">" + Regex.Escape(message) + "</span>", page.Html);
+            Assert.True(page.Shows(message));
         }
         Assert.Equal(new[] { new[] { "Mon", "Intranet", "Design", "3.00", "stays" } }, Rows(Week(session, monday.AddDays(6))));
     }

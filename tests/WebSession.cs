@@ -25,9 +25,11 @@ public record WebPage(Uri Url, string Html)
         foreach (Match select in Regex.Matches(Html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
         {
             var options = Regex.Matches(select.Groups[2].Value, "<option([^>]*)>");
-            var chosen = options.FirstOrDefault(o => o.Value.Contains("selected")) ?? options.FirstOrDefault();
-            if (chosen != null)
-                fields[select.Groups[1].Value] = WebUtility.HtmlDecode(Attribute(chosen.Value, "value"));
+            var chosen = options.Where(o => o.Value.Contains("selected")).ToList();
+            if (chosen.Count == 0 && !select.Value.Contains("multiple") && options.Count > 0)
+                chosen.Add(options[0]);
+            if (chosen.Count > 0)
+                fields[select.Groups[1].Value] = string.Join("\n", chosen.Select(o => Attribute(o.Value, "value")));
         }
         foreach (Match area in Regex.Matches(Html, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
             fields[area.Groups[1].Value] = WebUtility.HtmlDecode(area.Groups[2].Value.TrimStart('\r', '\n'));
@@ -41,6 +43,19 @@ public record WebPage(Uri Url, string Html)
         return Regex.Matches(select.Groups[1].Value, "<option[^>]*value=\"([^\"]*)\"[^>]*>([^<]*)</option>")
             .Select(o => (WebUtility.HtmlDecode(o.Groups[1].Value), WebUtility.HtmlDecode(o.Groups[2].Value))).ToList();
     }
+
+    /// <summary>The text of each row's cells of the table with this id, its header first.</summary>
+    public List<string[]> Table(string id)
+    {
+        string table = Regex.Match(Html, "id=\"" + id + "\".*?</table>", RegexOptions.Singleline).Value;
+        return Regex.Matches(table, "<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline).Select(row =>
+            Regex.Matches(row.Groups[1].Value, "<td[^>]*>(.*?)</td>", RegexOptions.Singleline)
+                .Select(cell => WebUtility.HtmlDecode(Regex.Replace(cell.Groups[1].Value, "<[^>]*>", "")).Trim()).ToArray()).ToList();
+    }
+
+    /// <summary>Whether a validator shows its message.</summary>
+    public bool Shows(string validatorMessage) =>
+        Regex.IsMatch(Html, "<span id=\"[A-Za-z0-9_]+\"(?![^>]*display:none)[^>]*>" + Regex.Escape(validatorMessage) + "</span>");
 
     public static string Attribute(string tag, string name)
     {
@@ -99,7 +114,9 @@ public class WebSession
             fields["__EVENTARGUMENT"] = eventArgument;
         }
         string action = WebPage.Attribute(Regex.Match(page.Html, "<form[^>]*>").Value, "action");
-        return Send(new HttpRequestMessage(HttpMethod.Post, new Uri(page.Url, action)) { Content = new FormUrlEncodedContent(fields) });
+        // A value of several lines posts each line, as a list with several items selected does.
+        var posted = fields.SelectMany(field => field.Value.Split('\n').Select(value => KeyValuePair.Create(field.Key, value)));
+        return Send(new HttpRequestMessage(HttpMethod.Post, new Uri(page.Url, action)) { Content = new FormUrlEncodedContent(posted) });
     }
 
     /// <summary>Posts back as a link or an auto-posting list does, through __doPostBack.</summary>
