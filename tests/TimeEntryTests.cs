@@ -47,6 +47,10 @@ public class TimeEntryTests
         var expected = new[] { new[] { "Mon", "Intranet", "Development", "2.50", "first" }, new[] { "Wed", "Billing", "Testing", "4.00", "second" } };
         Assert.Equal(expected, Rows(page));
         Assert.Equal(expected, Rows(Week(WebSession.SignedIn("consultant@example.com"), Monday.AddDays(6))));
+
+        page = session.Submit(page, new() { ["Hours"] = "1", ["Description"] = "typed" }, "Cancel");
+        Assert.Equal(("", ""), (page.Fields()["Hours"], page.Fields()["Description"]));
+        Assert.Equal(expected, Rows(page));
     }
 
     [Theory]
