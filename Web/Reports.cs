@@ -29,6 +29,10 @@ namespace ASPNET.StarterKit.TimeTracker.Web
 		private void InitializeComponent()
 		{
 			this.Load += new EventHandler(Page_Load);
+			// The buttons validate on the server only; a client-side validator that has a width
+			// renders display:inline-block after display:none, which would show its message at once.
+			ProjectListRequiredFieldValidator.EnableClientScript = false;
+			UserListRequiredFieldValidator.EnableClientScript = false;
 			GenProjectRpt.Click += new EventHandler(GenProjectRpt_Click);
 			GenResourceRpt.Click += new EventHandler(GenResourceRpt_Click);
 		}
