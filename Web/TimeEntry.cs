@@ -155,11 +155,12 @@ namespace ASPNET.StarterKit.TimeTracker.Web
 		/// </summary>
 		private void BindGrid()
 		{
+			DateTime weekStart = DateTime.Parse((string) _dayListTable.Rows[0]["Date"]);
 			DataTable entries = Database.Query(
 				"SELECT e.EntryLogID, e.EntryDate, e.ProjectID, p.Name AS ProjectName, e.CategoryID, c.Name AS CategoryName, e.Duration, e.Description " +
 				"FROM EntryLog e JOIN Projects p ON p.ProjectID = e.ProjectID JOIN Categories c ON c.CategoryID = e.CategoryID " +
 				"WHERE e.UserID = @p0 AND e.EntryDate BETWEEN @p1 AND @p2",
-				ShownUserID, DateTime.Parse((string) _dayListTable.Rows[0]["Date"]), DateTime.Parse((string) _dayListTable.Rows[6]["Date"]));
+				ShownUserID, weekStart, weekStart.AddDays(6));
 			DataView view = entries.DefaultView;
 			view.Sort = (string) ViewState["SortExpression"];
 			TimeEntryGrid.DataSource = view;
@@ -167,7 +168,7 @@ namespace ASPNET.StarterKit.TimeTracker.Web
 
 			decimal[] dayHours = new decimal[7];
 			foreach (DataRow entry in entries.Rows)
-				dayHours[((DateTime) entry["EntryDate"] - DateTime.Parse((string) _dayListTable.Rows[0]["Date"])).Days] += Convert.ToDecimal(entry["Duration"]);
+				dayHours[((DateTime) entry["EntryDate"] - weekStart).Days] += Convert.ToDecimal(entry["Duration"]);
 			TimeGraph.ImageUrl = "TimeGraph.ashx?hours=" + string.Join(",", Array.ConvertAll(dayHours, h => h.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
 
