@@ -20,15 +20,23 @@ public class SignInTests
         Assert.Contains(remembered.Cookies.GetAllCookies(), cookie => cookie.Name == "TimeTrackerAuth" && cookie.Expires > DateTime.Now);
     }
 
-    [Theory]
-    [InlineData("consultant@example.com", "wrong")]
-    [InlineData("nobody@example.com", "password")]
-    public void AFailedSignInGoesToSignUpWithTheEmailTyped(string email, string password)
+    [Fact]
+    public void AnUnknownEmailGoesToSignUpWithTheEmailTyped()
     {
         var session = new WebSession();
-        var page = session.SignIn(email, password);
+        var page = session.SignIn("nobody@example.com", WebSession.Password);
         Assert.EndsWith("/signup.aspx", page.Url.AbsolutePath);
-        Assert.Equal(email, page.Fields()["email"]);
+        Assert.Equal("nobody@example.com", page.Fields()["email"]);
+        Assert.EndsWith("/signin.aspx", session.Get("TimeEntry.aspx").Url.AbsolutePath);
+    }
+
+    [Fact]
+    public void AWrongPasswordStaysOnSignInAndSaysSo()
+    {
+        var session = new WebSession();
+        var page = session.SignIn("consultant@example.com", "wrong");
+        Assert.EndsWith("/signin.aspx", page.Url.AbsolutePath);
+        Assert.Contains("Login failed: the password is not correct.", page.Text);
         Assert.EndsWith("/signin.aspx", session.Get("TimeEntry.aspx").Url.AbsolutePath);
     }
 

@@ -67,7 +67,7 @@ public class UsersTests
         page = Save("UserDetail.aspx?UserName=" + Uri.EscapeDataString(email) + "&index=2", null, "ProjectManager", "Edna Edited", "new", "new");
         Assert.EndsWith("/UserList.aspx", page.Url.AbsolutePath);
         Assert.Contains(new[] { "Edna Edited", "ProjectManager" }, Users(admin.PostBack(page, LinkTarget(page, "Role"))).Concat(Users(page)));
-        Assert.EndsWith("/signup.aspx", new WebSession().SignIn(email, "old").Url.AbsolutePath);
+        Assert.EndsWith("/signin.aspx", new WebSession().SignIn(email, "old").Url.AbsolutePath);
         Assert.Equal(new[] { "Time Entry", "Reports" }, SignInTests.Tabs(WebSession.SignedIn(email, "new").Get("TimeEntry.aspx")));
     }
 

@@ -88,6 +88,12 @@ namespace TTWebCSVS
                     Found = true;
                     Response.Redirect("index.aspx");
                 }
+                else
+                {
+                    // known e-mail address with a mistyped password: stay here and say so
+                    Message.Text = "Login failed: the password is not correct.";
+                    return;
+                }
             }
             if (!Found)
             {
