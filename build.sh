@@ -3,6 +3,7 @@
 #   TTWebCSVS.dll   code-behind, business logic, Global_asax, AdminTabs, Default, srcview, SignIn
 #   <Page>.dll      each compiled page that reads a string resource, with that resource (res/<Page>.html)
 set -euo pipefail
+shopt -s extglob
 cd "$(dirname "$0")"
 bin=web/bin
 mkdir -p "$bin" obj
@@ -24,7 +25,7 @@ resource() { # html total res
 
 refs="-r:System.Web.dll -r:System.Data.dll -r:System.Drawing.dll -r:System.Configuration.dll -r:Mono.Data.Sqlite.dll"
 mcs -nologo -nowarn:169,219,414,618,649,672,1635 -target:library -out:$bin/TTWebCSVS.dll $refs \
-  BusinessLogicLayer/*.cs Web/*.cs 005_ASP/src/*.cs 007_TTWebCSVS/src/*.cs 011_ASP/src/*.cs 012_ASP/src/*.cs
+  BusinessLogicLayer/*.cs Web/!(UserList.*).cs ASP/Default.aspx.cs TTWebCSVS/*.cs ASP/AdminTabs.*.cs ASP/srcview.aspx.cs
 
 page() { # assembly total sources...
   local name=$1 total=$2; shift 2
@@ -32,14 +33,14 @@ page() { # assembly total sources...
   mcs -nologo -nowarn:169,219,414,618,649,672,1635 -target:library -out:$bin/$name.dll -win32res:obj/$name.res $refs \
     -r:$bin/TTWebCSVS.dll $( [ "$name" = Banner_ascx ] || echo -r:$bin/Banner_ascx.dll ) "$@"
 }
-page Banner_ascx 857 003_ASP/src/Banner.ascx.cs
-page AccessDenied_aspx 671 001_ASP/src/AccessDenied_aspx.cs
-page ErrorPage_aspx 719 002_ASP/src/errorpage.aspx.cs
-page Reports_aspx 1854 006_ASP/src/Reports_aspx.cs
-page Calendar_aspx 690 008_ASP/src/calendar_aspx.cs
-page TimeEntry_aspx 4138 009_ASP/src/TimeEntry.aspx.cs
-page UserDetail_aspx 1526 010_ASP/src/UserDetail_aspx.cs
-page UserList 1054 004_ASPNETStarterKitTimeTrackerWeb/src/*.cs
+page Banner_ascx 857 ASP/Banner.ascx.cs
+page AccessDenied_aspx 671 ASP/AccessDenied_aspx.cs
+page ErrorPage_aspx 719 ASP/errorpage.aspx.cs
+page Reports_aspx 1854 ASP/Reports_aspx.cs
+page Calendar_aspx 690 ASP/calendar_aspx.cs
+page TimeEntry_aspx 4138 ASP/TimeEntry.aspx.cs
+page UserDetail_aspx 1526 ASP/UserDetail_aspx.cs
+page UserList 1054 Web/UserList.*.cs
 
 # The source viewer's documents: each source file's text, HTML-escaped, named as srcview names it
 # (its path with / and . turned into _), and index.txt listing the files for tabview.aspx.

@@ -13,14 +13,14 @@ public class SourceViewerTests
     public void TheFramesetShowsTheFoldersTabsAndTheFilesText()
     {
         var session = WebSession.SignedIn("consultant@example.com");
-        var page = session.Get("SourceViewer/srcview.aspx?path=009_ASP/src&file=009_ASP/src/TimeEntry.aspx.cs&rows=2");
+        var page = session.Get("SourceViewer/srcview.aspx?path=ASP&file=ASP/TimeEntry.aspx.cs&rows=2");
         Assert.Contains("ROWS=\"89,*\"", page.Html);
-        Assert.Contains("SRC=\"tabview.aspx?path=009_ASP%2fsrc\"", page.Html);
+        Assert.Contains("SRC=\"tabview.aspx?path=ASP\"", page.Html);
         string document = Regex.Match(page.Html, "<frame id=\"docFrame\"[^>]*src=\"([^\"]*)\"").Groups[1].Value;
-        Assert.Equal("/TTWebCSVS.J2EE/docs/009_ASP_src_TimeEntry_aspx_cs.htm", document);
+        Assert.Equal("/TTWebCSVS.J2EE/docs/ASP_TimeEntry_aspx_cs.htm", document);
 
         string text = WebUtility.HtmlDecode(Regex.Match(session.Get(document).Html, "<pre>(.*)</pre>", RegexOptions.Singleline).Groups[1].Value);
-        Assert.Equal(File.ReadAllText(Path.Combine(Repository(), "009_ASP/src/TimeEntry.aspx.cs")), text);
+        Assert.Equal(File.ReadAllText(Path.Combine(Repository(), "ASP/TimeEntry.aspx.cs")), text);
     }
 
     [Fact]
