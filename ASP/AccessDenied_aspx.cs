@@ -72,7 +72,7 @@ namespace ASP {
             this.Reports = __ctrl;
             __ctrl.ID = "Reports";
             __ctrl.Method = "post";
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t<table style=\"WIDTH: 989px; HEIGHT: 156px\" cellSpacing=\"0\" cellPad" +
                         "ding=\"0\" width=\"989\" border=\"0\">\r\n\t\t\t\t<tr>\r\n\t\t\t\t\t<td vAlign=\"top\" backg" +
                         "round=\"images/bars.gif\" height=\"46\">"));
@@ -83,7 +83,7 @@ namespace ASP {
         }
         
         private void __BuildControlTree(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(310, 361, true));
             this.__BuildControlReports();
             __parser.AddParsedSubObject(this.Reports);

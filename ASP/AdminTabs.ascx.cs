@@ -36,7 +36,7 @@ namespace ASP {
             __ctrl.SetStaticString(1, "'>\r\n\t\t\t\t\t\t");
             __ctrl.SetStaticString(2, "\r\n\t\t\t\t\t</a>\r\n\t\t\t\t");
             __ctrl.DataBinding += new System.EventHandler(this.__DataBind__control3);
-            return ((global::System.Web.UI.Control)(__ctrl));
+            return __ctrl;
         }
         
         public void __DataBind__control3(object sender, System.EventArgs e) {
@@ -49,7 +49,7 @@ namespace ASP {
         }
         
         private void __BuildControl__control2(global::System.Web.UI.Control __ctrl) {
-            global::System.Web.UI.IParserAccessor __parser = ((global::System.Web.UI.IParserAccessor)(__ctrl));
+            global::System.Web.UI.IParserAccessor __parser = __ctrl;
             this.__BuildControl__control3();
             __parser.AddParsedSubObject(this.__control3);
             __ctrl.SetRenderMethodDelegate(new System.Web.UI.RenderMethod(this.__Render__control2));
@@ -70,7 +70,7 @@ namespace ASP {
             __ctrl.SetStaticString(0, "\r\n\t\t\t\t\t");
             __ctrl.SetStaticString(1, "\r\n\t\t\t\t");
             __ctrl.DataBinding += new System.EventHandler(this.__DataBind__control5);
-            return ((global::System.Web.UI.Control)(__ctrl));
+            return __ctrl;
         }
         
         public void __DataBind__control5(object sender, System.EventArgs e) {
@@ -82,7 +82,7 @@ namespace ASP {
         }
         
         private void __BuildControl__control4(global::System.Web.UI.Control __ctrl) {
-            global::System.Web.UI.IParserAccessor __parser = ((global::System.Web.UI.IParserAccessor)(__ctrl));
+            global::System.Web.UI.IParserAccessor __parser = __ctrl;
             this.__BuildControl__control5();
             __parser.AddParsedSubObject(this.__control5);
         }

@@ -26,7 +26,7 @@ namespace ASP {
         }
         
         private void __BuildControlTree(global::System.Web.UI.Control __ctrl) {
-            global::System.Web.UI.IParserAccessor __parser = ((global::System.Web.UI.IParserAccessor)(__ctrl));
+            global::System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n<table class=\"admin-tabs\" cellSpacing=\"0\" cellPadding=\"0\" width=\"100%\" border=\"0\">\r\n\t<tr>\r\n\t\t<td>"));
             this.__BuildControltabs();
             __parser.AddParsedSubObject(this.tabs);

@@ -51,7 +51,7 @@ namespace ASP {
             Banner_ascx __ctrl;
             __ctrl = new Banner_ascx();
             this.Banner1 = __ctrl;
-            ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);
+            __ctrl.InitializeAsUserControl(this.Page);
             __ctrl.ID = "Banner1";
             return __ctrl;
         }
@@ -160,7 +160,7 @@ namespace ASP {
             this.Reports = __ctrl;
             __ctrl.ID = "Reports";
             __ctrl.Method = "post";
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t<table cellSpacing=\"0\" cellPadding=\"0\" width=\"100%\" border=\"0\">\r\n\t\t\t\t<" +
                         "tr>\r\n\t\t\t\t\t<td vAlign=\"top\" background=\"images/bars.gif\" height=\"46\">"));
             this.__BuildControlBanner1();
@@ -197,7 +197,7 @@ namespace ASP {
         }
         
         private void __BuildControlTree(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(1514, 340, true));
             this.__BuildControlReports();
             __parser.AddParsedSubObject(this.Reports);

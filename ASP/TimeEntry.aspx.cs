@@ -138,7 +138,7 @@ namespace ASP
 
             __ctrl = new Banner_ascx();
             this.Banner1 = __ctrl;
-            ((System.Web.UI.UserControl)(this.Banner1)).InitializeAsUserControl(this.Page);
+            this.Banner1.InitializeAsUserControl(this.Page);
             __ctrl.ID = "Banner1";
 
             return __ctrl;
@@ -360,7 +360,7 @@ namespace ASP
         }
 
         private void __BuildControl__control5(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t\t\t\t\t\t\t\t"));
 
@@ -385,16 +385,14 @@ namespace ASP
         }
 
         public void __DataBind__control8(object sender, System.EventArgs e) {
-            System.Web.UI.WebControls.DataGridItem Container;
             System.Web.UI.WebControls.DropDownList target;
 
             target = ((System.Web.UI.WebControls.DropDownList)(sender));
-            Container = ((System.Web.UI.WebControls.DataGridItem)(target.BindingContainer));
             target.DataSource = this._dayListTable;
         }
 
         private void __BuildControl__control7(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t\t\t\t\t\t\t\t"));
 
@@ -471,7 +469,7 @@ namespace ASP
         }
 
         private void __BuildControl__control12(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t\t\t\t\t\t\t\t"));
 
@@ -504,16 +502,14 @@ namespace ASP
         }
 
         public void __DataBind__control16(object sender, System.EventArgs e) {
-            System.Web.UI.WebControls.DataGridItem Container;
             System.Web.UI.WebControls.DropDownList target;
 
             target = ((System.Web.UI.WebControls.DropDownList)(sender));
-            Container = ((System.Web.UI.WebControls.DataGridItem)(target.BindingContainer));
             target.DataSource = this.ListUserProjects();
         }
 
         private void __BuildControl__control15(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t\t\t\t\t\t\t\t"));
 
@@ -570,7 +566,7 @@ namespace ASP
         }
 
         private void __BuildControl__control20(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t\t\t\t\t\t\t\t"));
 
@@ -595,16 +591,14 @@ namespace ASP
         }
 
         public void __DataBind__control23(object sender, System.EventArgs e) {
-            System.Web.UI.WebControls.DataGridItem Container;
             System.Web.UI.WebControls.DropDownList target;
 
             target = ((System.Web.UI.WebControls.DropDownList)(sender));
-            Container = ((System.Web.UI.WebControls.DataGridItem)(target.BindingContainer));
             target.DataSource = this.ListGridCategories(this._userInput.ProjectID);
         }
 
         private void __BuildControl__control22(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t\t\t\t\t\t\t\t"));
 
@@ -661,7 +655,7 @@ namespace ASP
         }
 
         private void __BuildControl__control27(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t\t\t\t\t\t\t\t"));
 
@@ -685,11 +679,9 @@ namespace ASP
         }
 
         public void __DataBind__control30(object sender, System.EventArgs e) {
-            System.Web.UI.WebControls.DataGridItem Container;
             System.Web.UI.WebControls.TextBox target;
 
             target = ((System.Web.UI.WebControls.TextBox)(sender));
-            Container = ((System.Web.UI.WebControls.DataGridItem)(target.BindingContainer));
             target.Text = System.Convert.ToString(this._userInput.Duration);
         }
 
@@ -722,7 +714,7 @@ namespace ASP
         }
 
         private void __BuildControl__control29(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t\t\t\t\t\t\t\t"));
 
@@ -790,7 +782,7 @@ namespace ASP
         }
 
         private void __BuildControl__control36(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t\t\t\t\t\t\t\t"));
 
@@ -814,16 +806,14 @@ namespace ASP
         }
 
         public void __DataBind__control39(object sender, System.EventArgs e) {
-            System.Web.UI.WebControls.DataGridItem Container;
             System.Web.UI.WebControls.TextBox target;
 
             target = ((System.Web.UI.WebControls.TextBox)(sender));
-            Container = ((System.Web.UI.WebControls.DataGridItem)(target.BindingContainer));
             target.Text = System.Convert.ToString(this._userInput.Description);
         }
 
         private void __BuildControl__control38(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t\t\t\t\t\t\t\t"));
 
@@ -887,7 +877,7 @@ namespace ASP
         }
 
         private void __BuildControl__control43(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t\t\t\t\t\t\t\t"));
 
@@ -931,7 +921,7 @@ namespace ASP
         }
 
         private void __BuildControl__control46(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t\t\t\t\t\t\t\t\t\t"));
 
@@ -1022,7 +1012,7 @@ namespace ASP
             __ctrl.ID = "TimeEntry";
             __ctrl.Method = "post";
 
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t<table cellSpacing=\"0\" cellPadding=\"0\" width=\"100%\" border=\"0\">\r\n\t\t\t\t<" +
                         "tr>\r\n\t\t\t\t\t<td vAlign=\"top\" background=\"images/bars.gif\" height=\"46\">"));
@@ -1112,7 +1102,7 @@ namespace ASP
         }
 
         private void __BuildControlTree(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
 
             __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(3773, 365, true));
 

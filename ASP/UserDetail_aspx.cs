@@ -126,7 +126,7 @@ namespace ASP {
             __ctrl = new System.Web.UI.WebControls.Label();
             this.userNamelbl = __ctrl;
             __ctrl.ID = "userNamelbl";
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl(" Username (use e-mail address for form authentication)"));
             return __ctrl;
         }
@@ -167,7 +167,7 @@ namespace ASP {
             __ctrl = new System.Web.UI.WebControls.Label();
             this.rolelbl = __ctrl;
             __ctrl.ID = "rolelbl";
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("Role"));
             return __ctrl;
         }
@@ -191,7 +191,7 @@ namespace ASP {
             __ctrl = new System.Web.UI.WebControls.Label();
             this.displayNamelbl = __ctrl;
             __ctrl.ID = "displayNamelbl";
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("Display Name"));
             return __ctrl;
         }
@@ -212,7 +212,7 @@ namespace ASP {
             __ctrl = new System.Web.UI.WebControls.Label();
             this.passwordlbl = __ctrl;
             __ctrl.ID = "passwordlbl";
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("Password"));
             return __ctrl;
         }
@@ -253,7 +253,7 @@ namespace ASP {
             __ctrl = new System.Web.UI.WebControls.Label();
             this.confirmPasswordlbl = __ctrl;
             __ctrl.ID = "confirmPasswordlbl";
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("Confirm Password"));
             return __ctrl;
         }
@@ -362,7 +362,7 @@ namespace ASP {
             // Posting keeps the password values out of the URL, and the server-side controls read
             // them from the form collection.
             __ctrl.Method = "post";
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t<table cellSpacing=\"0\" cellPadding=\"0\" width=\"100%\" border=\"0\">\r\n\t\t" +
                         "\t\t<tr>\r\n\t\t\t\t\t<td vAlign=\"top\" background=\"images/bars.gif\" height=\"46\">"));
             this.__BuildControlBanner1();
@@ -444,7 +444,7 @@ namespace ASP {
         /// the closing tags.
         /// </summary>
         private void __BuildControlTree(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(1241, 285, true));
             this.__BuildControlUserList();
             __parser.AddParsedSubObject(this.UserList);

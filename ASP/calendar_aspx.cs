@@ -14,12 +14,6 @@ namespace ASP
         #pragma warning disable 0169, 0414
         protected System.Web.UI.HtmlControls.HtmlForm Calendar;
         #pragma warning restore 0169, 0414
-        private TableItemStyle __control2;
-        private TableItemStyle __control3;
-        private TableItemStyle __control4;
-        private TableItemStyle __control5;
-        private TableItemStyle __control6;
-        private TableItemStyle __control7;
         private static object __stringResource;
         
         private static System.Collections.ArrayList __fileDependencies;
@@ -60,10 +54,10 @@ namespace ASP
             System.Web.UI.WebControls.DropDownList __ctrl = new System.Web.UI.WebControls.DropDownList();
             this.MonthSelect = __ctrl;
             __ctrl.ID = "MonthSelect";
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).CssClass = "standard-text";
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).Height = System.Web.UI.WebControls.Unit.Parse("22px", System.Globalization.CultureInfo.InvariantCulture);
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).Width = System.Web.UI.WebControls.Unit.Parse("90px", System.Globalization.CultureInfo.InvariantCulture);
-            ((System.Web.UI.WebControls.ListControl)(__ctrl)).AutoPostBack = true;
+            __ctrl.CssClass = "standard-text";
+            __ctrl.Height = System.Web.UI.WebControls.Unit.Parse("22px", System.Globalization.CultureInfo.InvariantCulture);
+            __ctrl.Width = System.Web.UI.WebControls.Unit.Parse("90px", System.Globalization.CultureInfo.InvariantCulture);
+            __ctrl.AutoPostBack = true;
             return __ctrl;
         }
         
@@ -72,51 +66,51 @@ namespace ASP
             System.Web.UI.WebControls.DropDownList __ctrl = new System.Web.UI.WebControls.DropDownList();
             this.YearSelect = __ctrl;
             __ctrl.ID = "YearSelect";
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).CssClass = "standard-text";
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).Height = System.Web.UI.WebControls.Unit.Parse("22px", System.Globalization.CultureInfo.InvariantCulture);
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).Width = System.Web.UI.WebControls.Unit.Parse("60px", System.Globalization.CultureInfo.InvariantCulture);
-            ((System.Web.UI.WebControls.ListControl)(__ctrl)).AutoPostBack = true;
+            __ctrl.CssClass = "standard-text";
+            __ctrl.Height = System.Web.UI.WebControls.Unit.Parse("22px", System.Globalization.CultureInfo.InvariantCulture);
+            __ctrl.Width = System.Web.UI.WebControls.Unit.Parse("60px", System.Globalization.CultureInfo.InvariantCulture);
+            __ctrl.AutoPostBack = true;
             return __ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControl__control2(System.Web.UI.WebControls.TableItemStyle __ctrl) {
-            ((System.Web.UI.WebControls.Style)(__ctrl)).Font.Bold = true;
-            ((System.Web.UI.WebControls.Style)(__ctrl)).ForeColor = System.Drawing.Color.White;
-            ((System.Web.UI.WebControls.Style)(__ctrl)).BackColor = System.Drawing.Color.FromArgb(153, 0, 0);
+            __ctrl.Font.Bold = true;
+            __ctrl.ForeColor = System.Drawing.Color.White;
+            __ctrl.BackColor = System.Drawing.Color.FromArgb(153, 0, 0);
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControl__control3(System.Web.UI.WebControls.TableItemStyle __ctrl) {
-            ((System.Web.UI.WebControls.Style)(__ctrl)).BorderWidth = System.Web.UI.WebControls.Unit.Parse("2px", System.Globalization.CultureInfo.InvariantCulture);
-            ((System.Web.UI.WebControls.Style)(__ctrl)).ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
-            ((System.Web.UI.WebControls.Style)(__ctrl)).BorderStyle = System.Web.UI.WebControls.BorderStyle.Solid;
-            ((System.Web.UI.WebControls.Style)(__ctrl)).BorderColor = System.Drawing.Color.White;
-            ((System.Web.UI.WebControls.Style)(__ctrl)).BackColor = System.Drawing.Color.FromArgb(234, 234, 234);
+            __ctrl.BorderWidth = System.Web.UI.WebControls.Unit.Parse("2px", System.Globalization.CultureInfo.InvariantCulture);
+            __ctrl.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
+            __ctrl.BorderStyle = System.Web.UI.WebControls.BorderStyle.Solid;
+            __ctrl.BorderColor = System.Drawing.Color.White;
+            __ctrl.BackColor = System.Drawing.Color.FromArgb(234, 234, 234);
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControl__control4(System.Web.UI.WebControls.TableItemStyle __ctrl) {
-            ((System.Web.UI.WebControls.Style)(__ctrl)).ForeColor = System.Drawing.Color.FromArgb(100, 156, 186);
+            __ctrl.ForeColor = System.Drawing.Color.FromArgb(100, 156, 186);
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControl__control5(System.Web.UI.WebControls.TableItemStyle __ctrl) {
-            ((System.Web.UI.WebControls.Style)(__ctrl)).Font.Bold = true;
-            ((System.Web.UI.WebControls.Style)(__ctrl)).ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
-            ((System.Web.UI.WebControls.Style)(__ctrl)).BackColor = System.Drawing.Color.FromArgb(250, 173, 80);
+            __ctrl.Font.Bold = true;
+            __ctrl.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+            __ctrl.BackColor = System.Drawing.Color.FromArgb(250, 173, 80);
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControl__control6(System.Web.UI.WebControls.TableItemStyle __ctrl) {
-            ((System.Web.UI.WebControls.Style)(__ctrl)).ForeColor = System.Drawing.Color.White;
-            ((System.Web.UI.WebControls.Style)(__ctrl)).BackColor = System.Drawing.Color.FromArgb(187, 187, 187);
+            __ctrl.ForeColor = System.Drawing.Color.White;
+            __ctrl.BackColor = System.Drawing.Color.FromArgb(187, 187, 187);
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControl__control7(System.Web.UI.WebControls.TableItemStyle __ctrl) {
-            ((System.Web.UI.WebControls.Style)(__ctrl)).ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
-            ((System.Web.UI.WebControls.Style)(__ctrl)).BackColor = System.Drawing.Color.White;
+            __ctrl.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
+            __ctrl.BackColor = System.Drawing.Color.White;
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
@@ -124,19 +118,17 @@ namespace ASP
             System.Web.UI.WebControls.Calendar __ctrl = new System.Web.UI.WebControls.Calendar();
             this.Cal = __ctrl;
             __ctrl.ID = "Cal";
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).BorderWidth = System.Web.UI.WebControls.Unit.Parse("5px", System.Globalization.CultureInfo.InvariantCulture);
+            __ctrl.BorderWidth = System.Web.UI.WebControls.Unit.Parse("5px", System.Globalization.CultureInfo.InvariantCulture);
             __ctrl.ShowTitle = false;
             __ctrl.ShowNextPrevMonth = false;
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).BorderStyle = System.Web.UI.WebControls.BorderStyle.Solid;
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).Font.Size = System.Web.UI.WebControls.FontUnit.Parse("XX-Small", System.Globalization.CultureInfo.InvariantCulture);
-            string[] __fontFamily1 = new string[1];
-            __fontFamily1[0] = "Arial";
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).Font.Names = __fontFamily1;
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).BorderColor = System.Drawing.Color.White;
+            __ctrl.BorderStyle = System.Web.UI.WebControls.BorderStyle.Solid;
+            __ctrl.Font.Size = System.Web.UI.WebControls.FontUnit.Parse("XX-Small", System.Globalization.CultureInfo.InvariantCulture);
+            __ctrl.Font.Names = new string[] { "Arial" };
+            __ctrl.BorderColor = System.Drawing.Color.White;
             __ctrl.DayNameFormat = System.Web.UI.WebControls.DayNameFormat.FirstTwoLetters;
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).ForeColor = System.Drawing.Color.FromArgb(192, 192, 255);
+            __ctrl.ForeColor = System.Drawing.Color.FromArgb(192, 192, 255);
             __ctrl.FirstDayOfWeek = System.Web.UI.WebControls.FirstDayOfWeek.Monday;
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).CssClass = "standard-text";
+            __ctrl.CssClass = "standard-text";
             this.__BuildControl__control2(__ctrl.TodayDayStyle);
             this.__BuildControl__control3(__ctrl.DayStyle);
             this.__BuildControl__control4(__ctrl.DayHeaderStyle);
@@ -170,7 +162,7 @@ namespace ASP
             this.OKButton = __ctrl;
             __ctrl.ID = "OKButton";
             __ctrl.Text = "OK";
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).Width = System.Web.UI.WebControls.Unit.Parse("60px", System.Globalization.CultureInfo.InvariantCulture);
+            __ctrl.Width = System.Web.UI.WebControls.Unit.Parse("60px", System.Globalization.CultureInfo.InvariantCulture);
             return __ctrl;
         }
         
@@ -180,7 +172,7 @@ namespace ASP
             this.CancelButton = __ctrl;
             __ctrl.ID = "CancelButton";
             __ctrl.Text = "Cancel";
-            ((System.Web.UI.WebControls.WebControl)(__ctrl)).Width = System.Web.UI.WebControls.Unit.Parse("60px", System.Globalization.CultureInfo.InvariantCulture);
+            __ctrl.Width = System.Web.UI.WebControls.Unit.Parse("60px", System.Globalization.CultureInfo.InvariantCulture);
             return __ctrl;
         }
 
@@ -190,7 +182,7 @@ namespace ASP
             this.Calendar = __ctrl;
             __ctrl.ID = "Calendar";
             __ctrl.Method = "post";
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(0, 256, true));
             this.__BuildControlMonthSelect();
             __parser.AddParsedSubObject(this.MonthSelect);
@@ -222,7 +214,7 @@ namespace ASP
 
         [System.Diagnostics.DebuggerNonUserCode()]
         private void __BuildControlTree(System.Web.UI.Control __ctrl) {
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(256, 434, true));
             this.__BuildControlCalendar();
             __parser.AddParsedSubObject(this.Calendar);
