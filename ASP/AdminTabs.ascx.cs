@@ -27,7 +27,6 @@ namespace ASP {
             }
         }
 
-#line 2 "AdminTabs.ascx"
         private global::System.Web.UI.Control __BuildControl__control3() {
             global::System.Web.UI.DataBoundLiteralControl __ctrl;
             __ctrl = new global::System.Web.UI.DataBoundLiteralControl(3, 2);
@@ -61,8 +60,6 @@ namespace ASP {
             parameterContainer.Controls[0].RenderControl(__output);
         }
 
-#line default
-#line 2 "AdminTabs.ascx"
         private global::System.Web.UI.Control __BuildControl__control5() {
             global::System.Web.UI.DataBoundLiteralControl __ctrl;
             __ctrl = new global::System.Web.UI.DataBoundLiteralControl(2, 1);
@@ -87,7 +84,6 @@ namespace ASP {
             __parser.AddParsedSubObject(this.__control5);
         }
 
-#line default
         protected override void FrameworkInitialize() {
             __BuildControlTree(this);
         }

@@ -11,9 +11,7 @@ namespace ASP
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class Calendar_aspx : ASPNET.StarterKit.TimeTracker.Web.Calendar, System.Web.SessionState.IRequiresSessionState {
         
-        #pragma warning disable 0169, 0414
         protected System.Web.UI.HtmlControls.HtmlForm Calendar;
-        #pragma warning restore 0169, 0414
         private static object __stringResource;
         
         private static System.Collections.ArrayList __fileDependencies;
